@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class GAScreenLog : MonoBehaviour {
+	
+	public string screenName;
+
+	// Use this for initialization
+	void Start () {
+		string screenNameStr = screenName;
+		// Needs GoogleAnalytics.Awake to have set GAActivity before this Start runs.
+		GoogleAnalytics.GAActivity.Call("generateGAScreenView",screenNameStr);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}

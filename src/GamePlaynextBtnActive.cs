@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class GamePlaynextBtnActive : MonoBehaviour {
+
+	public GameObject nextBtn;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Shows the next button once frontHandNextBtn reaches 9. Nothing here hides it again.
+		if (AppController.frontHandNextBtn >= 9) 
+		{
+			nextBtn.SetActive (true);
+			this.gameObject.SetActive (true);
+		}
+	}
+}
