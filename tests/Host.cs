@@ -35,6 +35,18 @@ static class Host
 			Engine.Frame ();
 	}
 
+	public static GameObject Sprite (string name, float x, float y)
+	{
+		GameObject sprite = Box (name, x, y);
+		sprite.AddComponent<SpriteRenderer> ();
+		return sprite;
+	}
+
+	public static float Alpha (GameObject sprite)
+	{
+		return sprite.GetComponent<SpriteRenderer> ().color.a;
+	}
+
 	public static void Touch (TouchPhase phase, float x, float y)
 	{
 		Input.touches = new[] { new Touch { position = new Vector2 (x, y), phase = phase } };
@@ -44,7 +56,22 @@ static class Host
 	public static void Tap (float x, float y)
 	{
 		Touch (TouchPhase.Began, x, y);
-		Touch (TouchPhase.Ended, x, y);
+		Release ();
+	}
+
+	/// <summary>
+	/// A touch begins at the first point and moves to the second, where it is held.
+	/// </summary>
+	public static void Drag (float fromX, float fromY, float toX, float toY, int frames)
+	{
+		Touch (TouchPhase.Began, fromX, fromY);
+		for (int i = 0; i < frames; i++)
+			Touch (TouchPhase.Moved, toX, toY);
+	}
+
+	public static void Release ()
+	{
+		Touch (TouchPhase.Ended, Input.touches [0].position.x, Input.touches [0].position.y);
 		Input.touches = new Touch[0];
 	}
 
