@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -7,44 +6,42 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// Does the engine's part in the tests: loads a scene that the test builds, feeds touches and runs
-/// frames.
+/// Does the engine's part in the tests: loads the example's scenes, feeds touches and runs frames.
 /// </summary>
 static class Host
 {
-	public static void Load (int level, Action<int> build)
+	public static void Load (int level, System.Action<int> build = null)
 	{
-		Engine.sceneBuilder = build;
+		Engine.sceneBuilder = build ?? Program.Build;
 		Input.touches = new Touch[0];
 		Engine.Load (level);
 		Debug.lines.Clear ();
 		Engine.Frame ();
 	}
 
-	public static GameObject Box (string name, float x, float y)
+	/// <summary>
+	/// The menu, where the Android side and the ads are set up, then the game.
+	/// </summary>
+	public static void Game ()
 	{
-		GameObject box = new GameObject (name);
-		box.transform.position = new Vector3 (x, y, 0);
-		box.AddComponent<Collider2D> ().size = new Vector2 (10, 10);
-		return box;
+		Load (1);
+		Load (3);
+	}
+
+	public static T Find<T> (string name)
+	{
+		return GameObject.Find (name).GetComponent<T> ();
+	}
+
+	public static float Alpha (GameObject sprite)
+	{
+		return sprite.GetComponent<SpriteRenderer> ().color.a;
 	}
 
 	public static void Frames (int count)
 	{
 		for (int i = 0; i < count; i++)
 			Engine.Frame ();
-	}
-
-	public static GameObject Sprite (string name, float x, float y)
-	{
-		GameObject sprite = Box (name, x, y);
-		sprite.AddComponent<SpriteRenderer> ();
-		return sprite;
-	}
-
-	public static float Alpha (GameObject sprite)
-	{
-		return sprite.GetComponent<SpriteRenderer> ().color.a;
 	}
 
 	public static void Touch (TouchPhase phase, float x, float y)
