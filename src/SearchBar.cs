@@ -29,7 +29,6 @@ public class SearchBar : MonoBehaviour {
 	}
 	public void TouchDown()
 	{
-		ringParent.SetActive (false);
 		// Rings are tested 0 to 4 and the first overlap wins, so the lower index is chosen when
 		// two overlap. No overlap leaves selectFingerNo and the view unchanged. ringParent needs
 		// five children with colliders.
@@ -62,6 +61,7 @@ public class SearchBar : MonoBehaviour {
 			AppController.selectFingerNo = 4;
 			fingerSelected ();
 		}
+		ringParent.SetActive (false);
 	}
 
 	/// <summary>

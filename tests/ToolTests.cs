@@ -170,6 +170,12 @@ public class ToolTests
 		Assert.True (search.level.activeSelf);
 		Assert.False (search.cutNails.activeSelf);
 		Assert.False (dirts [2].activeSelf);
+
+		// Released over the edges of rings 1 and 2, clear of both centres: the lower is picked.
+		Host.Drag (500, 0, 575, 150, 1);
+		Host.Release ();
+		Assert.Equal (1, AppController.selectFingerNo);
+		Assert.True (search.cutNails.activeSelf);
 	}
 
 	[Fact]

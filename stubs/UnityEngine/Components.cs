@@ -6,6 +6,7 @@ namespace UnityEngine
 {
 	/// <summary>
 	/// A box collider of the given size around the object's position; 2D, so z plays no part.
+	/// While the object is inactive the box is empty: no size, at the object's position.
 	/// </summary>
 	public class Collider2D : Component
 	{
@@ -13,7 +14,7 @@ namespace UnityEngine
 
 		public Bounds bounds
 		{
-			get { return new Bounds (new Vector2 (transform.position.x, transform.position.y), new Vector2 (size.x, size.y)); }
+			get { return new Bounds (new Vector2 (transform.position.x, transform.position.y), gameObject.activeInHierarchy ? new Vector2 (size.x, size.y) : new Vector2 (0, 0)); }
 		}
 
 		public bool OverlapPoint (Vector2 point)
