@@ -16,9 +16,11 @@ public class Tweezer : MonoBehaviour {
 	public Vector2 targetPositionPin1;
 	public Vector2 targetPositionPin2;
 	/// <summary>
-	/// Lerp progress shared by both pins; at 0.008 per frame a pin takes 125 frames to reach 1.
+	/// Lerp progress of pin1, and startTime2 of pin2; at 0.008 per frame a pin takes 125 frames
+	/// to reach 1.
 	/// </summary>
 	private float startTime;
+	private float startTime2;
 	private bool pin1Check=false;
 	private bool pin2Check=false;
 
@@ -43,18 +45,18 @@ public class Tweezer : MonoBehaviour {
 		}
 		if(pin2Check)
 		{
-			startTime+=0.008f;
+			startTime2+=0.008f;
 			if(!audio.isPlaying&& AppController.isSound)
 			{
 				audio.Play();
 			}
-			pin2.transform.position = new Vector3(Mathf.Lerp(transform.position.x, targetPositionPin2.x, startTime), transform.position.y,transform.position.z);
+			pin2.transform.position = new Vector3(Mathf.Lerp(transform.position.x, targetPositionPin2.x, startTime2), transform.position.y,transform.position.z);
 		}
-		// Finishing a pin resets the shared progress to 0, stops the sound and shows the tweezer
+		// Finishing a pin resets its progress to 0, stops the sound and shows the tweezer
 		// again.
-		if (pin2Check && startTime>=1f)
+		if (pin2Check && startTime2>=1f)
 		{
-			startTime=0f;
+			startTime2=0f;
 			audio.Stop();
 			tweezer.renderer.enabled=true;
 			pin2.SetActive(false);			
