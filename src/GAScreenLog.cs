@@ -6,9 +6,8 @@ public class GAScreenLog : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		string screenNameStr = screenName;
 		// Needs GoogleAnalytics.Awake to have set GAActivity before this Start runs.
-		GoogleAnalytics.GAActivity.Call("generateGAScreenView",screenNameStr);
+		GoogleAnalytics.GAActivity.Call("generateGAScreenView",screenName);
 	}
 	
 	// Update is called once per frame
