@@ -16,11 +16,10 @@ public class Tweezer : MonoBehaviour {
 	public Vector2 targetPositionPin1;
 	public Vector2 targetPositionPin2;
 	/// <summary>
-	/// Lerp progress of pin1, and startTime2 of pin2; at 0.008 per frame a pin takes 125 frames
-	/// to reach 1.
+	/// Lerp progress of each pin; at 0.008 per frame a pin takes 125 frames to reach 1.
 	/// </summary>
-	private float startTime;
-	private float startTime2;
+	private float pin1Progress;
+	private float pin2Progress;
 	private bool pin1Check=false;
 	private bool pin2Check=false;
 
@@ -34,37 +33,37 @@ public class Tweezer : MonoBehaviour {
 
 		if(pin1Check)
 		{	
-			startTime+=0.008f;
+			pin1Progress+=0.008f;
 			if(!audio.isPlaying && AppController.isSound)
 			{
 				audio.Play();
 			}
 			// Each frame lerps from this object's current x, not the pin's start, and uses this
 			// object's y and z.
-			pin1.transform.position = new Vector3(Mathf.Lerp(transform.position.x, targetPositionPin1.x, startTime), transform.position.y,transform.position.z);
+			pin1.transform.position = new Vector3(Mathf.Lerp(transform.position.x, targetPositionPin1.x, pin1Progress), transform.position.y,transform.position.z);
 		}
 		if(pin2Check)
 		{
-			startTime2+=0.008f;
+			pin2Progress+=0.008f;
 			if(!audio.isPlaying&& AppController.isSound)
 			{
 				audio.Play();
 			}
-			pin2.transform.position = new Vector3(Mathf.Lerp(transform.position.x, targetPositionPin2.x, startTime2), transform.position.y,transform.position.z);
+			pin2.transform.position = new Vector3(Mathf.Lerp(transform.position.x, targetPositionPin2.x, pin2Progress), transform.position.y,transform.position.z);
 		}
 		// Finishing a pin resets its progress to 0, stops the sound and shows the tweezer
 		// again.
-		if (pin2Check && startTime2>=1f)
+		if (pin2Check && pin2Progress>=1f)
 		{
-			startTime2=0f;
+			pin2Progress=0f;
 			audio.Stop();
 			tweezer.renderer.enabled=true;
 			pin2.SetActive(false);			
 			pin2Check=false;
 		}
-		if (pin1Check && startTime>=1f)
+		if (pin1Check && pin1Progress>=1f)
 		{
-			startTime=0f;
+			pin1Progress=0f;
 			audio.Stop();
 			tweezer.renderer.enabled=true;
 			pin1.SetActive(false);					
